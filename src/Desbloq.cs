@@ -1,0 +1,50 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+
+public class Desbloq : MonoBehaviour {
+	public string Voy_a;
+
+	
+	// Use this for initialization
+	void Start () {
+		
+	}
+	
+	// Update is called once per frame
+	void Update ()
+	{
+	
+	}
+	
+	void OnTriggerStay2D(Collider2D other)
+	{
+		// Raises the saved maximum only when the level being left is the highest one reached, so
+		// replaying an earlier level never changes progress.
+		if (UgaUgaUtils.NivelActual == PlayerPrefs.GetInt ("Maximo")) {
+
+			if (other.gameObject.tag == "Player02") {
+				int x = PlayerPrefs.GetInt ("Maximo") + 1;
+				UgaUgaUtils.NivelMaximo = x;
+
+				PlayerPrefs.SetInt ("Maximo", x);
+				Application.LoadLevel (Voy_a);
+				
+			}
+		
+			if (other.gameObject.tag == "Player01") {
+				int x = PlayerPrefs.GetInt ("Maximo") + 1;
+				UgaUgaUtils.NivelMaximo = x;
+
+				PlayerPrefs.SetInt ("Maximo", x);
+				Application.LoadLevel (Voy_a);
+			}
+		} else {
+			// A level that was already cleared before just loads the target scene and leaves
+			// progress alone.
+			Application.LoadLevel (Voy_a);
+		
+		}
+	}
+
+}
