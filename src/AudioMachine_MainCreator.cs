@@ -3,11 +3,11 @@ using UnityEngine;
 public class AudioMachine_MainCreator : MonoBehaviour {
 	
 	public GameObject brainobject;					//the audio brain object
-	private int count;								//count for say if the create script has been ran	
+	private static int count;								//count for say if the create script has been ran	
 	private bool permission;						//permission	
 	
 	/// <summary>
-	/// count is an instance field starting at 0, so each new creator instance gets permission here.
+	/// count is shared by every creator, so only the first one gets permission to make the brain.
 	/// </summary>
 	void Awake () 
 	{	

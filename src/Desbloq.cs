@@ -29,6 +29,7 @@ public class Desbloq : MonoBehaviour {
 
 				PlayerPrefs.SetInt ("Maximo", x);
 				Application.LoadLevel (Voy_a);
+				UgaUgaUtils.NivelActual = UgaUgaConstants.levelDic.IndexOf (Voy_a);
 				
 			}
 		
@@ -38,11 +39,13 @@ public class Desbloq : MonoBehaviour {
 
 				PlayerPrefs.SetInt ("Maximo", x);
 				Application.LoadLevel (Voy_a);
+				UgaUgaUtils.NivelActual = UgaUgaConstants.levelDic.IndexOf (Voy_a);
 			}
 		} else {
 			// A level that was already cleared before just loads the target scene and leaves
 			// progress alone.
 			Application.LoadLevel (Voy_a);
+			UgaUgaUtils.NivelActual = UgaUgaConstants.levelDic.IndexOf (Voy_a);
 		
 		}
 	}

@@ -34,7 +34,7 @@ public class DispAnimas : MonoBehaviour {
 	}
 	
 	void OnTriggerExit2D (Collider2D other){
-		if(other.gameObject.tag == "Player2") {
+		if(other.gameObject.tag == "Player02") {
 			dispanim.SetBool("Ataque", false);
 			animacion = false;
 		}

@@ -39,7 +39,7 @@ public class ToroAtacante : MonoBehaviour {
 			Quaternion lookRotation = Quaternion.LookRotation (laposicion); // Calculate the resulting rotation of two same length vectors
 			
 			transform.rotation = lookRotation; // Set the calculated rotation
-			// Only flips when girar is false, so facing changes just once from the starting state.
+			// Walking right it flips from false, so it faces the way it walks.
 			if (!girar) {
 				Girar ();
 			}
@@ -55,9 +55,8 @@ public class ToroAtacante : MonoBehaviour {
 			Quaternion lookRotation = Quaternion.LookRotation (laposicion); // Calculate the resulting rotation of two same length vectors
 			
 			transform.rotation = lookRotation; // Set the calculated rotation	
-			// The left-hand branch also flips only from false, so a bull that starts with girar
-			// true keeps its facing whichever way it walks.
-			if (!girar) {
+			// Walking left it flips from true, so it faces the way it walks.
+			if (girar) {
 				Girar ();
 			}
 		}			

@@ -15,14 +15,13 @@ public class TrampaCae : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// The check runs only on entry, so starting from 1 the counter shrinks, for example 1 × 0.016
-	/// = 0.016.
+	/// The counter grows while a player stays on the trap, and past 5 the trap falls.
 	/// </summary>
-	void OnTriggerEnter2D(Collider2D other)
+	void OnTriggerStay2D(Collider2D other)
 	{
-		if(other.gameObject.tag == "Player2" || other.gameObject.tag == "Player1")
+		if(other.gameObject.tag == "Player02" || other.gameObject.tag == "Player01")
 		{
-			contador *= Time.deltaTime;
+			contador += Time.deltaTime;
 			
 			if(contador > 5f)
 			{
