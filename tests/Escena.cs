@@ -52,6 +52,25 @@ public abstract class Escena {
 		return GameObject.Find("Marca") == null;
 	}
 
+	/// <summary>
+	/// A prefab: an inactive object with a Rigidbody2D, whose copies are active.
+	/// </summary>
+	protected static GameObject Prefab(string nombre) {
+		var g = new GameObject(nombre);
+		g.AddComponent<Rigidbody2D>();
+		g.SetActive(false);
+		return g;
+	}
+
+	/// <summary>
+	/// How many copies of nombre the scene holds; it hides them as it counts.
+	/// </summary>
+	protected static int Copias(string nombre) {
+		int n = 0;
+		for (var g = GameObject.Find(nombre + "(Clone)"); g != null; g = GameObject.Find(nombre + "(Clone)"), n++) g.SetActive(false);
+		return n;
+	}
+
 	protected static bool Bool(Component c, string nombre) => c.GetComponent<Animator>().GetBool(nombre);
 	protected static Rigidbody2D Cuerpo(Component c) => c.GetComponent<Rigidbody2D>();
 }

@@ -52,8 +52,7 @@ public class NivelesTests : Escena {
 
 	[Fact]
 	public void CheckpointCountsOnceAndLightsItsFire() {
-		var fuego = Obj("Fuego");
-		fuego.SetActive(false);
+		var fuego = Prefab("Fuego");
 		var punto = Script<PntRespawn>();
 		punto.fuegototem = fuego;
 		punto.sitiofuego = Obj("Sitio", 7, 2).transform;
@@ -92,8 +91,7 @@ public class NivelesTests : Escena {
 	[Fact]
 	public void TotemsAreLitOnceTheirCheckpointIsSaved() {
 		PlayerPrefs.SetInt("Respawn", 2);
-		var fuego = Obj("Fuego");
-		fuego.SetActive(false);
+		var fuego = Prefab("Fuego");
 		var uno = Script<DestroyTotem01>("Totem1");
 		var dos = Script<DestroyTotem02>("Totem2");
 		var tres = Script<DestroyTotem03>("Totem3");
@@ -103,13 +101,7 @@ public class NivelesTests : Escena {
 		Assert.Null(GameObject.Find("Totem1"));
 		Assert.Null(GameObject.Find("Totem2"));
 		Assert.NotNull(GameObject.Find("Totem3"));
-		Assert.Equal(2, Copias("Fuego(Clone)"));
-	}
-
-	static int Copias(string nombre) {
-		int n = 0;
-		for (var g = GameObject.Find(nombre); g != null; g = GameObject.Find(nombre), n++) g.SetActive(false);
-		return n;
+		Assert.Equal(2, Copias("Fuego"));
 	}
 
 	[Fact]
