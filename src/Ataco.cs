@@ -16,7 +16,6 @@ public class Ataco : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 	
-	// Both flags can be true at once. They are only cleared together when Player02 leaves.
 	if(voydere){
 			transform.Translate(Vector3.right * Time.deltaTime * Vataque);
 		}
@@ -39,6 +38,7 @@ public class Ataco : MonoBehaviour {
 		
 		if(el1 > el2){
 			voyizq = true;
+			voydere = false;
 			// girar false here means the sprite faces right, so it is flipped to face left.
 			if(girar == false){
 		Girar();
@@ -46,6 +46,7 @@ public class Ataco : MonoBehaviour {
 	}
 		if(el1 < el2){
 			voydere = true;
+			voyizq = false;
 			if(girar == true){
 	 	Girar();
 		}

@@ -8,7 +8,7 @@ public class Desbloq : MonoBehaviour {
 	
 	// Use this for initialization
 	void Start () {
-		
+		UgaUgaUtils.NivelActual = UgaUgaConstants.levelDic.IndexOf (Application.loadedLevelName);
 	}
 	
 	// Update is called once per frame
@@ -29,7 +29,6 @@ public class Desbloq : MonoBehaviour {
 
 				PlayerPrefs.SetInt ("Maximo", x);
 				Application.LoadLevel (Voy_a);
-				UgaUgaUtils.NivelActual = UgaUgaConstants.levelDic.IndexOf (Voy_a);
 				
 			}
 		
@@ -39,13 +38,11 @@ public class Desbloq : MonoBehaviour {
 
 				PlayerPrefs.SetInt ("Maximo", x);
 				Application.LoadLevel (Voy_a);
-				UgaUgaUtils.NivelActual = UgaUgaConstants.levelDic.IndexOf (Voy_a);
 			}
 		} else {
 			// A level that was already cleared before just loads the target scene and leaves
 			// progress alone.
 			Application.LoadLevel (Voy_a);
-			UgaUgaUtils.NivelActual = UgaUgaConstants.levelDic.IndexOf (Voy_a);
 		
 		}
 	}

@@ -5,28 +5,27 @@ using Xunit;
 /// J2, J9, J19, J24 and J35: the jobs that slips in their scripts had stopped.
 /// </summary>
 public class ArreglosTests : Escena {
-	static void Sale(string nivel, string voy_a, string tag = "Player02") {
+	static void Sale(string nivel, string voy_a, params string[] tags) {
 		Application.LoadLevel(nivel);
 		Engine.Frame();
 		var salida = Script<Desbloq>();
 		salida.Voy_a = voy_a;
 		Engine.Frame();
-		Toca(salida, "OnTriggerStay2D", Obj(tag));
+		foreach (var tag in tags)
+			Toca(salida, "OnTriggerStay2D", Obj(tag));
 		Engine.Frame();
 		Assert.Equal(voy_a, Application.loadedLevelName);
 	}
 
 	[Fact]
 	public void ClearingLevelsInOrderUnlocksEachNext() {
-		UgaUgaUtils.NivelActual = 0;
-		Sale("Uno", "Dos");
+		Sale("Uno", "Dos", "Player01", "Player02");
+		Assert.Equal(1, PlayerPrefs.GetInt("Maximo"));
 		Sale("Dos", "Tres", "Player01");
 		Assert.Equal(2, PlayerPrefs.GetInt("Maximo"));
 		Assert.Equal(2, UgaUgaUtils.NivelMaximo);
-		UgaUgaUtils.NivelActual = 0;
-		Sale("Uno", "Dos");
+		Sale("Uno", "Dos", "Player02");
 		Assert.Equal(2, PlayerPrefs.GetInt("Maximo"));
-		Assert.Equal(1, UgaUgaUtils.NivelActual);
 	}
 
 	[Fact]

@@ -165,10 +165,14 @@ public class EnemigosTests : Escena {
 		Toca(cosa, "OnCollisionStay2D", player02);
 		Assert.Equal(-20, Cuerpo(cosa).velocity.x, 3);
 		Assert.Equal(1, Copias("ZarpazoIzq"));
-		Toca(ataco, "OnTriggerExit2D", player02);
 		Toca(cosa, "OnTriggerExit2D", player02);
+		player02.transform.position = new Vector3(10, 0, 0);
+		Toca(ataco, "OnTriggerStay2D", player02);
 		Engine.Frame();
-		Assert.Equal((-0.1f, -0.4f), (ataco.transform.position.x, cosa.transform.position.x), new Cerca());
+		Assert.Equal((0, 1), (ataco.transform.position.x, ataco.transform.localScale.x), new Cerca());
+		Toca(ataco, "OnTriggerExit2D", player02);
+		Engine.Frame();
+		Assert.Equal((0, -0.4f), (ataco.transform.position.x, cosa.transform.position.x), new Cerca());
 	}
 
 	[Fact]
