@@ -76,6 +76,8 @@ public class AleatorianAtacks : MonoBehaviour {
 
 			relojrandom = 0;
 
+			relojesfera = 0;
+
 			openAtack = false;
 
 			}

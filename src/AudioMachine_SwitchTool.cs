@@ -20,6 +20,7 @@ public class AudioMachine_SwitchTool : MonoBehaviour {
 		// starts.
 		mustbeplayed = audionumber;
 		reproduce = true;
+		AudioMachine_BrainControllerScript.stopbrain = true;
 	}
 	
 	// Update is called once per frame

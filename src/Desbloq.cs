@@ -39,9 +39,9 @@ public class Desbloq : MonoBehaviour {
 				PlayerPrefs.SetInt ("Maximo", x);
 				Application.LoadLevel (Voy_a);
 			}
-		} else {
-			// A level that was already cleared before just loads the target scene and leaves
-			// progress alone.
+		} else if (other.gameObject.tag == "Player02" || other.gameObject.tag == "Player01") {
+			// A player leaving a level that was already cleared just loads the target scene and
+			// leaves progress alone.
 			Application.LoadLevel (Voy_a);
 		
 		}

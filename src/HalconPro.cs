@@ -68,9 +68,9 @@ public class HalconPro : MonoBehaviour {
 		GetComponent<Rigidbody2D>().AddForce(-resta * 2);//Toma la fuerza del vector2
 		
 		transform.Translate (Time.deltaTime * -resta * 3);//la movilidad que necesita para alcanzar	
-		// The vertical step scales with the target's absolute y, not with the offset, so a target
-		// at y = 4 adds 2 units per second.
-		transform.Translate (0,Time.deltaTime*elposY/ 2, 0); //movilidad en y
+		// The vertical step scales with the height offset, so a target 4 units higher adds 2 units
+		// per second.
+		transform.Translate (0,Time.deltaTime*(elposY - yoposY)/ 2, 0); //movilidad en y
 
 
 		// girar true means the sprite faces its starting way; it flips once the target crosses to

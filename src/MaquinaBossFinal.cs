@@ -202,8 +202,9 @@ public class MaquinaBossFinal : MonoBehaviour {
 			break;
 			
 		case 8:
-			// Case 8 sets the clock back to 0, so the pattern repeats from the start.
+			// Case 8 sets the clocks back to 0, so the pattern repeats from the start.
 			Reloj = 0;
+			relojesfera = 0;
 			Activador = 1;
 			break;
 			

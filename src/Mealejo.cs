@@ -1,8 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// While a player is inside the trigger, adds a force of the sum of the two positions divided by
-/// 10.
+/// While a player is inside the trigger, adds a force of the offset to the target divided by 10.
 /// </summary>
 public class Mealejo : MonoBehaviour {
 	public Transform objetivo; 
@@ -20,12 +19,10 @@ public class Mealejo : MonoBehaviour {
 			
 			
 			
-			// This adds the two positions instead of subtracting, so the force depends on where
-			// they are in the world: (10,0) and (20,0) give (3,0).
-			Vector2 laposicion = (tuposicion + miposicion)/10f ;//Suma la posicion del objetivo y del objecto
+			Vector2 laposicion = (tuposicion - miposicion)/10f ;//Resta la posicion del objetivo y del objecto
 			Debug.Log(laposicion);
 			GetComponent<Rigidbody2D>().AddForce(laposicion);///Para manejar fisica
-			Quaternion lookRotation = Quaternion.LookRotation (laposicion); // toma la rotacion del objeto 
+			Quaternion lookRotation = Quaternion.LookRotation (Vector3.forward, laposicion); // toma la rotacion del objeto 
 			
 			transform.rotation = lookRotation;//hace la rotacion
 		}	

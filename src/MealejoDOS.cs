@@ -24,7 +24,7 @@ public class MealejoDOS : MonoBehaviour {
 			// Negated offset, so the force points away from the target and is stronger the farther
 			// away it is.
 			GetComponent<Rigidbody2D>().AddForce(-laposicion);///Para manejar fisica
-			Quaternion lookRotation = Quaternion.LookRotation (laposicion); // toma la rotacion del objeto 
+			Quaternion lookRotation = Quaternion.LookRotation (Vector3.forward, laposicion); // toma la rotacion del objeto 
 			
 			transform.rotation = lookRotation;//hace la rotacion
 		}	

@@ -23,9 +23,7 @@ public class P2Runner : MonoBehaviour {
 
 		animacion.SetFloat("Velocidad", Mathf.Abs(Mov));
 
-		// Time.deltaTime is added to the speed and not multiplied, so it adds a small rightward
-		// drift each frame.
-		GetComponent<Rigidbody2D>().velocity = new Vector2(velocidad * Mov + Time.deltaTime, GetComponent<Rigidbody2D>().velocity.y);
+		GetComponent<Rigidbody2D>().velocity = new Vector2(velocidad * Mov, GetComponent<Rigidbody2D>().velocity.y);
 		
 
 		
@@ -63,7 +61,6 @@ public class P2Runner : MonoBehaviour {
 	{
 		if(other.gameObject.tag == "SueloTag")
 		{
-			Nsaltos = 0;
 			animacion.SetBool("Salto", true);
 		}
 		if(other.gameObject.tag == "SueloII")

@@ -50,7 +50,7 @@ public class Player02 : MonoBehaviour {
 	
 				// The Horizontal axis is in [-1, 1], so full right gives about 10 units per
 				// second. The vertical velocity is kept so jumps and gravity are not overwritten.
-				GetComponent<Rigidbody2D> ().velocity = new Vector2 (velocidad * h + Time.deltaTime,
+				GetComponent<Rigidbody2D> ().velocity = new Vector2 (velocidad * h,
 			                                              GetComponent<Rigidbody2D> ().velocity.y);
 		
 			//cubirse

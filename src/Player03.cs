@@ -50,7 +50,7 @@ public class Player03 : MonoBehaviour {
 			
 			// Axis in [-1, 1] times velocidad gives up to 10 units per second. Vertical velocity
 			// is kept so jumps are not cancelled.
-			GetComponent<Rigidbody2D> ().velocity = new Vector2 (velocidad * h + Time.deltaTime,
+			GetComponent<Rigidbody2D> ().velocity = new Vector2 (velocidad * h,
 			                                                     GetComponent<Rigidbody2D> ().velocity.y);
 			
 			//cubirse

@@ -9,8 +9,8 @@ public float fza;
 	
 	// Update is called once per frame
 	void Update () {
-	Vector3 tirodic = obj.transform.position;
-	// Moves by the target's world position, not the direction to it, scaled by fza per second.
+	Vector3 tirodic = obj.transform.position - transform.position;
+	// Moves by the offset to the target, scaled by fza per second.
 	transform.Translate(tirodic * Time.deltaTime * fza);
 	}
 }

@@ -11,6 +11,8 @@ public class ArreglosTests : Escena {
 		var salida = Script<Desbloq>();
 		salida.Voy_a = voy_a;
 		Engine.Frame();
+		Toca(salida, "OnTriggerStay2D", Obj("Piedra"));
+		Assert.False(Recarga());
 		foreach (var tag in tags)
 			Toca(salida, "OnTriggerStay2D", Obj(tag));
 		Engine.Frame();
@@ -40,6 +42,11 @@ public class ArreglosTests : Escena {
 			Engine.Frame();
 			Script<AudioMachine_MainCreator>().brainobject = cerebro;
 			Script<AudioMachine_SwitchTool>().audionumber = nivel;
+			// The level's first frame runs the switch tool's Update before the brain's.
+			var previo = GameObject.Find("Cerebro(Clone)");
+			previo?.SetActive(false);
+			Engine.Frame();
+			previo?.SetActive(true);
 			Frames(2);
 		}
 		var copia = GameObject.Find("Cerebro(Clone)");

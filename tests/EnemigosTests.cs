@@ -132,13 +132,14 @@ public class EnemigosTests : Escena {
 		Toca(mealejo, "OnTriggerStay2D", player);
 		Toca(dos, "OnTriggerStay2D", player);
 		Engine.Frame();
-		Assert.Equal(0.06f, Cuerpo(mealejo).velocity.x, 4);
+		Assert.Equal(-0.02f, Cuerpo(mealejo).velocity.x, 4);
 		Assert.Equal(-0.2f, Cuerpo(dos).velocity.x, 4);
 		Assert.Equal(1, Cuerpo(dos).gravityScale);
+		Assert.Equal((1f, 1f), (mealejo.transform.forward.z, dos.transform.forward.z), new Cerca());
 		Toca(mealejo, "OnTriggerExit2D", player);
 		Toca(dos, "OnTriggerExit2D", player);
 		Engine.Frame();
-		Assert.Equal(0.06f, Cuerpo(mealejo).velocity.x, 4);
+		Assert.Equal(-0.02f, Cuerpo(mealejo).velocity.x, 4);
 		Assert.Equal(-0.2f, Cuerpo(dos).velocity.x, 4);
 		Assert.Equal(5, Cuerpo(dos).gravityScale);
 	}

@@ -58,6 +58,9 @@ public class JefesTests : Escena {
 		Golpe(jefe, jefe.Reloj == reloj);
 		Engine.Frame();
 		Assert.True(jefe.Reloj > reloj);
+		// The next round's sphere comes two seconds into case 3 again.
+		for (int i = 0; i < 50 && Copias("Esfera") == 0; i++) Engine.Frame();
+		Assert.InRange(jefe.Reloj, 3.9f, 4.3f);
 	}
 
 	[Fact]
@@ -80,6 +83,16 @@ public class JefesTests : Escena {
 		Golpe(jefe, !jefe.TrampaPinchos.activeSelf && jefe.Activador == 1);
 		Engine.Frame();
 		Assert.True(jefe.TrampaPinchos.activeSelf);
+		// A later pick of the sphere attack waits its two seconds again.
+		Copias("Esfera");
+		foreach (int ataque in new[] { 4, 3 }) {
+			jefe.openAtack = true;
+			Engine.Frame();
+			jefe.Activador = ataque;
+		}
+		int frames = 0;
+		for (; frames < 40 && Copias("Esfera") == 0; frames++) Engine.Frame();
+		Assert.InRange(frames, 20, 22);
 	}
 
 	[Fact]

@@ -21,7 +21,7 @@ public class JugadoresTests : Escena {
 		Toca(p, "OnCollisionEnter2D", Obj("SueloTag"));
 		Input.SetAxis("Horizontal", -1);
 		Engine.Frame();
-		Assert.Equal(-9.98f, Cuerpo(p).velocity.x, 3);
+		Assert.Equal(-10, Cuerpo(p).velocity.x, 3);
 		Assert.Equal(-1, p.transform.localScale.x);
 		for (int i = 0; i < 3; i++) Pulsa(KeyCode.Space);
 		Assert.Equal(4, Cuerpo(p).velocity.y, 3);
@@ -93,7 +93,7 @@ public class JugadoresTests : Escena {
 		Input.SetAxis("Horizontal", -0.5f);
 		Pulsa(KeyCode.Space);
 		Pulsa(KeyCode.Space);
-		Assert.Equal(new Vector2(-4.98f, 2).ToString(), Cuerpo(r).velocity.ToString());
+		Assert.Equal(new Vector2(-5, 2).ToString(), Cuerpo(r).velocity.ToString());
 		Assert.True(Bool(r, "Salto"));
 		Assert.Equal(0.5f, r.GetComponent<Animator>().GetFloat("Velocidad"));
 		var suelo = Obj("SueloTag");
@@ -103,6 +103,8 @@ public class JugadoresTests : Escena {
 		Assert.Equal(4, Cuerpo(r).velocity.y, 3);
 		Toca(r, "OnCollisionExit2D", suelo);
 		Assert.True(Bool(r, "Salto"));
+		Pulsa(KeyCode.Space);
+		Assert.Equal(4, Cuerpo(r).velocity.y, 3);
 		Toca(r, "OnCollisionExit2D", Obj("SueloII"));
 		Assert.False(Bool(r, "Salto"));
 	}

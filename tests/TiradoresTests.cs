@@ -118,11 +118,11 @@ public class TiradoresTests : Escena {
 		lanza.proyectil = Prefab("Caca").transform;
 		lanza.fza = 1;
 		lanza.fzia = 0.3f;
-		var caca = Script<caca>();
+		var caca = Script<caca>(x: 10);
 		caca.obj = Obj("Blanco", 5);
 		caca.fza = 2;
 		Frames(20);
-		Assert.Equal(4, caca.transform.position.x, 3);
+		Assert.Equal(7.21f, caca.transform.position.x, 2);
 		Toca(lanza, "OnTriggerStay2D", objetivo);
 		Assert.True(Bool(lanza, "Ataque"));
 		Frames(20);

@@ -51,13 +51,15 @@ namespace UnityEngine {
 		public static Quaternion identity => new Quaternion { ejeX = Vector3.right, ejeY = Vector3.up, ejeZ = Vector3.forward };
 
 		/// <summary>
-		/// Turns z along forward, keeping y as near to up (0, 1, 0) as it can; a zero vector gives
-		/// the identity.
+		/// Turns z along forward, keeping y as near to upwards as it can; a zero vector gives the
+		/// identity.
 		/// </summary>
-		public static Quaternion LookRotation(Vector3 forward) {
+		public static Quaternion LookRotation(Vector3 forward) => LookRotation(forward, Vector3.up);
+
+		public static Quaternion LookRotation(Vector3 forward, Vector3 upwards) {
 			if (Largo(forward) < 1e-6f) return identity;
 			var z = forward / Largo(forward);
-			var x = Cruz(Vector3.up, z);
+			var x = Cruz(upwards, z);
 			x = Largo(x) < 1e-6f ? Vector3.right : x / Largo(x);
 			return new Quaternion { ejeX = x, ejeY = Cruz(z, x), ejeZ = z };
 		}
