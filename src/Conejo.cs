@@ -14,7 +14,6 @@ public class Conejo : MonoBehaviour {
 		
 		// The count is shared by every rabbit. Any rabbit starting resets it to 0.
 		PlayerPrefs.SetInt("Conejos", 0);		
-		Rigidbody2D rigidbody = GetComponent<Rigidbody2D>();
 		
 		 
 		conejoanim = GetComponent<Animator>();

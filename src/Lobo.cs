@@ -22,16 +22,14 @@ public class Lobo : MonoBehaviour {
 	// Use this for initialization
 	void Start () 
 	{
-		// The result is discarded, so this line has no effect.
-		GetComponent<Rigidbody2D>();
 	}
 	
 	// Update is called once per frame
 	void Update () 
 	{
 		if (voydere) {
-			Vector2 tuposicion = (Vector2)objetivo.position; //toma la posicion de el objetivo
-			Vector2 miposicion = (Vector2)transform.position;// toma la de lobo
+			Vector2 tuposicion = objetivo.position; //toma la posicion de el objetivo
+			Vector2 miposicion = transform.position;// toma la de lobo
 			// Half the offset; only its direction matters to LookRotation.
 			Vector2 laposicion = (tuposicion - miposicion)/2f ; //se encarga de hacer la resta
 
@@ -50,8 +48,8 @@ public class Lobo : MonoBehaviour {
 			}
 		}
 		if (voyizq) {
-			Vector2 tuposicion = (Vector2)objetivo.position;//toma la posicion de el objetivo
-			Vector2 miposicion = (Vector2)transform.position;//lobo
+			Vector2 tuposicion = objetivo.position;//toma la posicion de el objetivo
+			Vector2 miposicion = transform.position;//lobo
 			Vector2 laposicion = (tuposicion - miposicion)/2f ; 
 			
 			myTransform = transform; // take this object's transform

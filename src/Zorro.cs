@@ -17,15 +17,14 @@ public class Zorro : MonoBehaviour {
 	// Use this for initialization
 	void Start () 
 	{
-		GetComponent<Rigidbody2D>();
 	}
 	
 	// Update is called once per frame
 	void Update () 
 	{
 		if (voydere) {
-			Vector2 tuposicion = (Vector2)objetivo.position; 
-			Vector2 miposicion = (Vector2)transform.position;
+			Vector2 tuposicion = objetivo.position; 
+			Vector2 miposicion = transform.position;
 			Vector2 laposicion = (tuposicion - miposicion)/2f ; 
 
 			myTransform = transform; // take this object's transform
@@ -39,8 +38,8 @@ public class Zorro : MonoBehaviour {
 			}
 		}
 		if (voyizq) {
-			Vector2 tuposicion = (Vector2)objetivo.position;
-			Vector2 miposicion = (Vector2)transform.position;
+			Vector2 tuposicion = objetivo.position;
+			Vector2 miposicion = transform.position;
 			Vector2 laposicion = (tuposicion - miposicion)/2f ; 
 			
 			myTransform = transform; // take this object's transform
