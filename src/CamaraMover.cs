@@ -12,19 +12,19 @@ public Transform Player02;
     void Update () {
        float px01 = Player01.position.x;
        float px02 = Player02.position.x; 
-       float minimap = px01 - px02;
+       float diferencia = px01 - px02;
        
  // The bands are tested in rising order and each match overwrites the size. A gap of 35 writes 20,
  // then 34, then 42, and 42 stays.
- if(minimap > 8 || minimap < -8 ) {
+ if(diferencia > 8 || diferencia < -8 ) {
    GetComponent<Camera>().orthographicSize = 20;//esto significaria que que la camara80 abrira todo el zoom posible
-       if(minimap > 20 || minimap < -20 ) {
+       if(diferencia > 20 || diferencia < -20 ) {
    GetComponent<Camera>().orthographicSize = 34; //es el zoom de camara 2 cercana
        }
-       if(minimap > 30 || minimap < -30 ) {
+       if(diferencia > 30 || diferencia < -30 ) {
    GetComponent<Camera>().orthographicSize = 42; //esto es el zoom de camara 3 medio cerca
        }
-       if(minimap > 40 || minimap < -40 ) {
+       if(diferencia > 40 || diferencia < -40 ) {
    GetComponent<Camera>().orthographicSize = 46; //esto es el zoom de camara 3 medio lejano
        }
  }else {
