@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Destruye has no caller here; from its name it is likely an animation event.
+/// Destruye is called by name from an animation event.
 /// </summary>
 public class DestruyeVaca : MonoBehaviour {
 

@@ -17,7 +17,7 @@ public class HalconPro : MonoBehaviour {
 	Animator halconanim;
 	public bool yeah;
 	/// <summary>
-	/// Holding V sets temato to false; only this script reads it.
+	/// Holding V sets temato to false; nothing reads it.
 	/// </summary>
 	public bool temato =true;
 	public bool girar=true;

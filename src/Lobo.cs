@@ -58,8 +58,8 @@ public class Lobo : MonoBehaviour {
 			Quaternion lookRotation = Quaternion.LookRotation (laposicion); // Calculate the resulting rotation of two same length vectors
 			
 			transform.rotation = lookRotation; // Set the calculated rotation
-			// Both checks run in sequence, so girar ends true after two flips, or one flip when it
-			// started false.
+			// Both checks run in sequence, so girar always ends false: two flips when it started false,
+			// one when it started true.
 			if (!girar) {
 				Girar ();
 			}

@@ -48,7 +48,7 @@ public class Zorro : MonoBehaviour {
 			Quaternion lookRotation = Quaternion.LookRotation (laposicion); // Calculate the resulting rotation of two same length vectors
 			
 			transform.rotation = lookRotation; // Set the calculated rotation
-			// Both checks run, so this branch always leaves girar true.
+			// Both checks run, so this branch always leaves girar false.
 			if (!girar) {
 				Girar ();
 			}
